@@ -186,8 +186,8 @@ namespace WPHareAndHounds
         private void voidSetCurrentPlayers()
         {
             // Painting button1 first ensures the scan finds a white button. If another square is
-            // still white from an earlier game, thHare takes whichever white button comes last in
-            // child order.
+            // still white from an earlier game, the scan may pick it, so thHare is set to button1
+            // below.
             button1.Background = new SolidColorBrush(Colors.White);
             try
             {
@@ -210,6 +210,7 @@ namespace WPHareAndHounds
             catch { }
 
             button1.Background = new SolidColorBrush(Colors.White);
+            thHare = button1.Margin;
             button4.Background = new SolidColorBrush(Colors.Brown);
             button8.Background = new SolidColorBrush(Colors.Brown);
             button11.Background = new SolidColorBrush(Colors.Brown);
