@@ -17,8 +17,8 @@ namespace WPHareAndHounds
         Boolean Hare = false, Select = true;
         SolidColorBrush brush = new SolidColorBrush();
         /// <summary>
-        /// Counts sideways hound moves since the last forward hound move; hare moves leave it
-        /// unchanged.
+        /// Counts sideways hound moves since the last forward hound move or stalling win; hare moves
+        /// leave it unchanged.
         /// </summary>
         int intStalling;
         /// <summary>
@@ -247,6 +247,7 @@ namespace WPHareAndHounds
             if (intStalling == 10)
             {
                 MessageBox.Show("The Hare won");
+                intStalling = 0;
 
             }
             // A trap is checked only when the hare is on one of these three squares.

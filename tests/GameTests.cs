@@ -110,7 +110,7 @@ public class GameTests
         Play(sideways + "11-9 1-3 " + sidewaysFromButton3 + "9-5 3-1 " + sideways + "8-10 1-3");
         Assert.Empty(Messages());
 
-        Play("10-8");
+        Play("10-8 3-1");
         Assert.Equal(new[] { "The Hare won" }, Messages());
     }
 
