@@ -253,8 +253,8 @@ namespace WPHareAndHounds
             // A trap is checked only when the hare is on one of these three squares.
             if (thHare.Left == (345) && thHare.Top == (265) || thHare.Left == (15) && thHare.Top == (265) || thHare.Left == (180) && thHare.Top == (5))
             {
-                // Scans the 3x3 block around the hare. The hare's own square is white, so it never
-                // counts.
+                // Scans the 3x3 block around the hare, skipping the diagonals where the hare moves only
+                // orthogonally. The hare's own square is white, so it never counts.
                 for (int intLeft = -165; intLeft < (166); intLeft += 165)
                 {
                     for (int intTop = -130; intTop < (131); intTop += 130)
@@ -270,13 +270,13 @@ namespace WPHareAndHounds
                             {
                                 if (ctr is Button)
                                 {
-                                    if (ctr.Margin.Left == thHare.Left + intLeft && ctr.Margin.Top == thHare.Top + intTop)
+                                    if (ctr.Margin.Left == thHare.Left + intLeft && ctr.Margin.Top == thHare.Top + intTop && (intLeft == 0 || intTop == 0 || thHare.Top == (5)))
                                     {
                                         brush = (SolidColorBrush)ctr.Background; if (brush.Color == (Colors.Brown))
                                         {
                                             intLose++;
-                                            // Three brown neighbours means every hound is adjacent
-                                            // to the hare.
+                                            // Three brown neighbours means every square the hare
+                                            // could move to holds a hound.
                                             if (intLose == 3)
                                             {
                                                 MessageBox.Show("The Hounds won");

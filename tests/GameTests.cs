@@ -115,7 +115,7 @@ public class GameTests
     }
 
     [Fact]
-    public void HoundsWinAroundTheHareOnTheTopSquare()
+    public void HoundsWinWhenTheHareCannotMove()
     {
         Named("btnStart").PerformClick();
         Play("8-6 1-3 6-2 3-1 11-9 1-3 9-5 3-1 4-10 1-3 10-7 3-1");
@@ -123,6 +123,13 @@ public class GameTests
 
         Play("7-3");
         Assert.Equal(new[] { "The Hounds won" }, Messages());
+
+        // On button6 the hare moves only orthogonally: hounds on 2, 3 and 10 leave it 7 and 8.
+        Named("btnStart").PerformClick();
+        Play("8-6 1-3 6-2 3-7 4-10 7-6 11-9 6-7 9-5 7-6 5-3");
+        Named("btnStart").PerformClick();
+        Play("4-10 1-3 10-7 3-5 7-2 5-3 11-9 3-6 9-7");
+        Assert.Equal(new[] { "The Hounds won", "The Hounds won" }, Messages());
     }
 
     [Fact]
